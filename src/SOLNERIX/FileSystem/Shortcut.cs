@@ -108,7 +108,7 @@ namespace SOLNERIX.FileSystem {
             try {
                 iWshShortcut.Save();
             } finally {
-                Marshal.ReleaseComObject(iWshShortcut);
+                if (Marshal.IsComObject(iWshShortcut)) Marshal.ReleaseComObject(iWshShortcut);
             }            
         }
 

@@ -32,6 +32,7 @@ namespace SOLNERIX.Media {
         /// 空の音楽プレイヤー クラスのインスタンスを初期化します。
         /// </summary>
         public MusicPlayer() {
+            _MediaPlayer.PlayStateChange += _MediaPlayer_PlayStateChange;
         }
 
         /// <summary>
@@ -62,6 +63,14 @@ namespace SOLNERIX.Media {
             default:
                 throw new ArgumentOutOfRangeException();
             }
+        }
+
+        /// <summary>
+        /// 指定したパスにあるMP3を繰り返し再生します。
+        /// </summary>
+        public void PlayRepert(String url) {
+            _Repeat = true;
+            Play(url);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 /*
- * Sets up a FileCounter for the user's desktop and the shared desktop, copies the exclusion flags
- * from the given Option, and points the log at Desktop.txt under the roaming application data
- * folder.
+ * Sets up a FileCounter for the user's desktop and, where the system has one, the shared desktop,
+ * copies the exclusion flags from the given Option, and points the log at Desktop.txt under the
+ * roaming application data folder.
  */
 using SOLNERIX.FileSystem;
 
@@ -14,7 +14,8 @@ namespace galtanex.KeepMyDesktopClean
 		{
 			_Option = option;
 			AddFolder(Status.Instance.DesktopFolderPath);
-			AddFolder(Status.Instance.CommonDesktopFolderPath);
+			if (!string.IsNullOrEmpty(Status.Instance.CommonDesktopFolderPath))
+				AddFolder(Status.Instance.CommonDesktopFolderPath);
 			this.IgnoreFolder = _Option.IsExcludeSubFolder;
 			this.IgnoreShortcut = _Option.IsExcludeShortcut;
 			this.IgnoreSymbolicLink = _Option.IsIgnoreSymbolicLink;

@@ -16,6 +16,8 @@ namespace galtanex.KeepMyDesktopClean
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // Mono の NotifyIcon はコンテナに加わらないので、終了後にファイナライザが動かないよう直接破棄する。
+                _NotifyIcon.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -14,6 +14,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using galtanex.KeepMyDesktopClean.Properties;
+using Shortcut = SOLNERIX.FileSystem.Shortcut;
 
 // ReSharper disable RedundantArgumentDefaultValue
 // ReSharper disable RedundantStringFormatCall
@@ -26,8 +27,8 @@ namespace galtanex.KeepMyDesktopClean
         private readonly Option _Option;
         private readonly DesktopChecker _DesktopChecker;
         /// <summary>
-        /// Set while the CheckedChanged handler reverts the menu check itself, so the nested
-        /// CheckedChanged that the revert raises returns without asking for the password again.
+        /// Set while the menu check is changed by code (the revert below, or a status change), so
+        /// the CheckedChanged that this raises returns without asking for the password again.
         /// </summary>
         private bool _RunningDesktopCheckFlag;
 
@@ -190,8 +191,8 @@ namespace galtanex.KeepMyDesktopClean
 
         private void _MenuItemIsRunningDesktopChecker_CheckedChanged(object sender, EventArgs e)
         {
-            // The flag is set only during the revert, so this call comes from our own assignment
-            // and is consumed here.
+            // The flag is set only while code assigns Checked, so this call comes from our own
+            // assignment and is consumed here.
             if (_RunningDesktopCheckFlag)
             {
                 _RunningDesktopCheckFlag = false;
@@ -367,8 +368,11 @@ namespace galtanex.KeepMyDesktopClean
 
         private void _DesktopChecker_StatusChanged(object sender, StatusChangedEventArgs e)
         {
-            // Assigning Checked here also raises CheckedChanged when the value changes.
+            // Assigning Checked here also raises CheckedChanged when the value changes; the flag
+            // keeps it from asking for the password a second time.
+            _RunningDesktopCheckFlag = true;
             _MenuItemIsRunningDesktopChecker.Checked = e.IsRunning;
+            _RunningDesktopCheckFlag = false;
             _NotifyIcon.Icon = e.IsRunning ? Resources.Start : Resources.Stop;
 
             // On stop, any open warning form is closed.

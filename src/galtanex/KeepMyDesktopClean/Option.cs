@@ -104,8 +104,8 @@ namespace galtanex.KeepMyDesktopClean
             // Minutes between periodic checks. DesktopChecker multiplies by 60000, so the default
             // of 3 gives a 180000 ms timer interval.
             RunInterval = 3;
-            // Compared against the byte total from DesktopFileCounter, so the default of 100 is
-            // 100 bytes unless the counter reports in other units.
+            // Compared against the megabyte total from DesktopFileCounter, so the default of 100 is
+            // 100 MB.
             TotalSizeOfDesktop = 100;
             // An alarm is raised only when the count is strictly greater, so with 10 the desktop
             // may hold exactly 10 items.

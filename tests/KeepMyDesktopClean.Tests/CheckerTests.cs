@@ -1,0 +1,91 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace galtanex.KeepMyDesktopClean.Tests
+{
+    public class CheckerTests
+    {
+        [Fact]
+        public void PeriodicCheckWarnsWithCountAndSizeInMegabytes()
+        {
+            Ui.Reset(11);
+            File.WriteAllBytes(Path.Combine(Ui.Desktop, "large.bin"), new byte[2 * 1024 * 1024]);
+            var option = new Option();
+            Status.Instance.Option = option;
+            var checker = new DesktopChecker(option);
+            string[] items = null;
+            Ui.WhenShown<NotifyWarningForm>(form =>
+            {
+                items = Ui.Get<ListBox>(form, "_ListBox").Items.Cast<string>().ToArray();
+                Ui.Reset(0);
+                Ui.Get<Button>(form, "_ButtonReExamination").PerformClick();
+                Ui.Get<Button>(form, "_ButtonClose").PerformClick();
+            });
+            checker.IsRunning = true;
+            Ui.Pump(() => items != null && Status.Instance.ShowedNotifyWarningForm == null);
+            checker.IsRunning = false;
+
+            Assert.Contains("現在のファイル個数(12個)が上限(10個)を超えています。", items);
+            Assert.Contains("現在のファイルサイズ(2MB)は正常です。", items);
+        }
+
+        [Fact]
+        public void WithDialogOffTheCheckOnlyPlaysTheAlarm()
+        {
+            Ui.Reset(12);
+            var option = new Option { IsWarningShowDialog = false };
+            Status.Instance.Option = option;
+            Status.Instance.MusicPlayer.Stop();
+            var checker = new DesktopChecker(option);
+            checker.IsRunning = true;
+            Ui.Pump(() => Status.Instance.MusicPlayer.IsPlaying);
+            checker.IsRunning = false;
+            Status.Instance.MusicPlayer.Stop();
+            Assert.Null(Status.Instance.ShowedNotifyWarningForm);
+        }
+
+        [Fact]
+        public void WarningCannotBeClosedUntilRecheckClearsTheLimits()
+        {
+            Ui.Reset(12);
+            var option = new Option();
+            Status.Instance.Option = option;
+            bool playingAtShow = false, openAfterClose = false, closeEnabled = false, playingAfterRecheck = true;
+            using (var form = new NotifyWarningForm(option) { TotalFileCount = 12 })
+            {
+                form.Shown += (s, e) =>
+                {
+                    playingAtShow = Status.Instance.MusicPlayer.IsPlaying;
+                    form.Close();
+                    openAfterClose = form.Visible && Status.Instance.ShowedNotifyWarningForm == form;
+                    Ui.Reset(0);
+                    Ui.Get<Button>(form, "_ButtonReExamination").PerformClick();
+                    closeEnabled = Ui.Get<Button>(form, "_ButtonClose").Enabled;
+                    playingAfterRecheck = Status.Instance.MusicPlayer.IsPlaying;
+                    form.Close();
+                };
+                form.ShowDialog();
+            }
+            Assert.True(playingAtShow);
+            Assert.True(openAfterClose);
+            Assert.True(closeEnabled);
+            Assert.False(playingAfterRecheck);
+            Assert.Null(Status.Instance.ShowedNotifyWarningForm);
+        }
+
+        [Fact]
+        public void CountWritesSeenFilesToTheLog()
+        {
+            Ui.Reset(2);
+            Directory.CreateDirectory(Ui.Config);
+            var log = Path.Combine(Ui.Config, "Desktop.txt");
+            if (File.Exists(log)) File.Delete(log);
+            var counter = new DesktopFileCounter(new Option { OutputLogFile = true });
+            counter.Execute();
+            Assert.Equal(2, counter.TotalFileCount);
+            Assert.Contains("file: " + Path.Combine(Ui.Desktop, "file1.txt"), File.ReadAllText(log));
+        }
+    }
+}
