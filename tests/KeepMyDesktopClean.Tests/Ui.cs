@@ -1,5 +1,5 @@
 /*
- * テストの共通部分: 一時フォルダをホームにし（デスクトップと設定の置き場所）、
+ * テストの共通部分: 出力フォルダの下の home をホームにし（デスクトップと設定の置き場所）、
  * フォームの非公開メンバーを読み、モーダル ダイアログが開いたら操作する。
  */
 using System;
@@ -17,7 +17,7 @@ namespace galtanex.KeepMyDesktopClean.Tests
 {
     internal static class Ui
     {
-        public static readonly string Home = Path.Combine(Path.GetTempPath(), "kmdc-test-" + Guid.NewGuid().ToString("N"));
+        public static readonly string Home = Path.GetFullPath("home");
         public static readonly string Desktop = Path.Combine(Home, "Desktop");
         public static readonly string Config = Path.Combine(Home, ".config", "nao4u", "KeepMyDesktopClean");
         public static readonly string SettingXml = Path.Combine(Config, "setting.xml");
@@ -26,6 +26,7 @@ namespace galtanex.KeepMyDesktopClean.Tests
 
         static Ui()
         {
+            if (Directory.Exists(Home)) Directory.Delete(Home, true);
             // Mono はこれらの変数からデスクトップとアプリケーション データのフォルダを決める。
             Environment.SetEnvironmentVariable("HOME", Home);
             Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Desktop);

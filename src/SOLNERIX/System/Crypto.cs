@@ -1,7 +1,8 @@
 /*
  * Encrypts and decrypts text with AES, keyed by a password through PBKDF2 and a random salt. The
  * encrypted text is the salt followed by the cipher bytes, in Base64. Decrypting a text that is
- * not Base64, or that was not made with the same password, throws.
+ * not Base64 throws, and so, through the padding check, does nearly always one that is garbled or
+ * was made with another password.
  */
 using System;
 using System.Security.Cryptography;
