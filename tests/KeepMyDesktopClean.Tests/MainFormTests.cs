@@ -35,6 +35,21 @@ namespace galtanex.KeepMyDesktopClean.Tests
         }
 
         [Fact]
+        public void StartMovesLocalSettingsToRoamingMakerFolder()
+        {
+            Ui.Reset(0);
+            Directory.Delete(Path.GetDirectoryName(Ui.Config), true);
+            var local = Path.Combine(Ui.Home, ".local", "share", "nao4u", "KeepMyDesktopClean");
+            Directory.CreateDirectory(local);
+            new SettingFile(new Option { TotalCountOfDesktop = 25 }).SaveContents(Path.Combine(local, "setting.xml"));
+            var form = new MainInvisibleForm();
+            Assert.True(File.Exists(Ui.SettingXml));
+            Assert.False(Directory.Exists(local));
+            Assert.Equal(25, Ui.Get<Option>(form, "_Option").TotalCountOfDesktop);
+            Ui.Get<DesktopChecker>(form, "_DesktopChecker").IsRunning = false;
+        }
+
+        [Fact]
         public void OnlyTheProgramsMessageIsReceivedFromAnotherInstance()
         {
             // 他のテストのフォームが登録した受信処理は user32 を呼ぶので外しておく。

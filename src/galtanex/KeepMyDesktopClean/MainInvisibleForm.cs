@@ -111,6 +111,7 @@ namespace galtanex.KeepMyDesktopClean
             var di = new DirectoryInfo(localAppDataPathLocal);
             if (di.Exists)
             {
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + makerFolder);
                 di.MoveTo(localAppDataPathRoaming);
             }
         }
