@@ -79,7 +79,6 @@ namespace galtanex.KeepMyDesktopClean.Tests
         public void CountWritesSeenFilesToTheLog()
         {
             Ui.Reset(2);
-            Directory.CreateDirectory(Ui.Config);
             var log = Path.Combine(Ui.Config, "Desktop.txt");
             if (File.Exists(log)) File.Delete(log);
             var counter = new DesktopFileCounter(new Option { OutputLogFile = true });
