@@ -1,6 +1,9 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using SOLNERIX.FileSystem;
 using Xunit;
 
 namespace galtanex.KeepMyDesktopClean.Tests
@@ -29,6 +32,47 @@ namespace galtanex.KeepMyDesktopClean.Tests
 
             Assert.Contains("現在のファイル個数(12個)が上限(10個)を超えています。", items);
             Assert.Contains("現在のファイルサイズ(2MB)は正常です。", items);
+        }
+
+        [Fact]
+        public void StoppingWhileTheWarningIsOpenKeepsTheTimerOff()
+        {
+            Ui.Reset(12);
+            var option = new Option();
+            Status.Instance.Option = option;
+            var checker = new DesktopChecker(option);
+            var shown = false;
+            Ui.WhenShown<NotifyWarningForm>(form =>
+            {
+                shown = true;
+                checker.IsRunning = false;
+                Ui.Reset(0);
+                Ui.Get<Button>(form, "_ButtonReExamination").PerformClick();
+                Ui.Get<Button>(form, "_ButtonClose").PerformClick();
+            });
+            checker.IsRunning = true;
+            Ui.Pump(() => shown && Status.Instance.ShowedNotifyWarningForm == null);
+            Assert.False(Ui.Get<Timer>(checker, "_CheckingTimer").Enabled);
+        }
+
+        [Fact]
+        public void RepeatedAsyncCountSkipsNestedLinks()
+        {
+            Ui.Reset(2);
+            var inner = Path.Combine(Ui.Desktop, "sub", "inner");
+            Directory.CreateDirectory(inner);
+            File.WriteAllText(Path.Combine(inner, "a.txt"), "x");
+            var linked = Directory.CreateDirectory(Path.Combine(Ui.Home, "linked")).FullName;
+            File.WriteAllText(Path.Combine(linked, "b.txt"), "x");
+            Process.Start("ln", "-s " + linked + " " + Path.Combine(inner, "link")).WaitForExit();
+            var counter = new DesktopFileCounter(new Option { IsExcludeSubFolder = false, CountFolderAsFile = false }) { IsAsync = true };
+            var runs = 0;
+            counter.RunWorkerCompletedEvent += (s, e) => runs++;
+            counter.Execute();
+            Ui.Pump(() => runs == 1);
+            counter.Execute();
+            Ui.Pump(() => runs >= 2);
+            Assert.Equal(3, counter.TotalFileCount);
         }
 
         [Fact]
@@ -85,6 +129,19 @@ namespace galtanex.KeepMyDesktopClean.Tests
             counter.Execute();
             Assert.Equal(2, counter.TotalFileCount);
             Assert.Contains("file: " + Path.Combine(Ui.Desktop, "file1.txt"), File.ReadAllText(log));
+
+            var async = new DesktopFileCounter(new Option { OutputLogFile = true }) { IsAsync = true };
+            var done = false;
+            async.RunWorkerCompletedEvent += (s, e) => done = true;
+            async.Execute();
+            Ui.Pump(() => done);
+            Assert.EndsWith("=End======================================" + Environment.NewLine, File.ReadAllText(log));
+
+            LogFile.FileName = "LogFile.log";
+            LogFile.WriteLine("bare");
+            LogFile.EndLog();
+            Assert.Contains("bare", File.ReadAllText("LogFile.log"));
+            File.Delete("LogFile.log");
         }
     }
 }

@@ -32,6 +32,20 @@ namespace galtanex.KeepMyDesktopClean.Tests
             Assert.True(Ui.Get<ToolStripMenuItem>(form, "_MenuItemIsRunningDesktopChecker").Checked);
             Assert.True(Ui.Get<NotifyIcon>(form, "_NotifyIcon").Visible);
             checker.IsRunning = false;
+
+            // 警告音のフォルダがなくても起動する
+            var folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Ui.Home;
+            try
+            {
+                form = new MainInvisibleForm();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
+            Assert.Equal(string.Empty, Ui.Get<Option>(form, "_Option").AlarmSoundFile);
+            Ui.Get<DesktopChecker>(form, "_DesktopChecker").IsRunning = false;
         }
 
         [Fact]
@@ -45,6 +59,13 @@ namespace galtanex.KeepMyDesktopClean.Tests
             var form = new MainInvisibleForm();
             Assert.True(File.Exists(Ui.SettingXml));
             Assert.False(Directory.Exists(local));
+            Assert.Equal(25, Ui.Get<Option>(form, "_Option").TotalCountOfDesktop);
+            Ui.Get<DesktopChecker>(form, "_DesktopChecker").IsRunning = false;
+
+            // 移動先がもうあれば、ローカルの古い設定は移さない
+            Directory.CreateDirectory(local);
+            new SettingFile(new Option { TotalCountOfDesktop = 40 }).SaveContents(Path.Combine(local, "setting.xml"));
+            form = new MainInvisibleForm();
             Assert.Equal(25, Ui.Get<Option>(form, "_Option").TotalCountOfDesktop);
             Ui.Get<DesktopChecker>(form, "_DesktopChecker").IsRunning = false;
         }

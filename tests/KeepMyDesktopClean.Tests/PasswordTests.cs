@@ -41,7 +41,7 @@ namespace galtanex.KeepMyDesktopClean.Tests
         public void ProtectionIsKeptEncryptedAcrossSaveAndLoad()
         {
             Ui.Reset(0);
-            new SettingFile(new Option { IsProtectByPassword = true, Password = "secret", TotalCountOfDesktop = 25 }).SaveContents(Ui.SettingXml);
+            new SettingFile(new Option { IsProtectByPassword = true, Password = "secret", TotalCountOfDesktop = 25, TotalSizeOfDesktop = 2.5m }).SaveContents(Ui.SettingXml);
             Assert.DoesNotContain("secret", File.ReadAllText(Ui.SettingXml));
 
             var loaded = new Option();
@@ -49,6 +49,7 @@ namespace galtanex.KeepMyDesktopClean.Tests
             Assert.True(loaded.IsProtectByPassword);
             Assert.Equal("secret", loaded.Password);
             Assert.Equal(25, loaded.TotalCountOfDesktop);
+            Assert.Equal(2.5m, loaded.TotalSizeOfDesktop);
         }
 
         [Fact]

@@ -64,13 +64,15 @@ namespace SOLNERIX.FileSystem
 			TotalFileSize = 0;
 			TotalFileCount = 0;
 			if(this.IsAsync) {
+				// Removed first, so a repeated run does not add the handlers a second time.
+				_BackgroundWorker.DoWork -= new DoWorkEventHandler(BackgroundWorker_DoWork);
 				_BackgroundWorker.DoWork += new DoWorkEventHandler(BackgroundWorker_DoWork);
+				_BackgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(BackgroundWorker_RunWorkerCompleted);
 				_BackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackgroundWorker_RunWorkerCompleted);
 				_BackgroundWorker.RunWorkerAsync();
 			} else {
 				Check();
 			}
-			LogFile.EndLog();
 		}
 		void BackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
@@ -115,6 +117,8 @@ namespace SOLNERIX.FileSystem
 			// Integer division truncates, so 5,242,880 bytes gives 5 and anything under 1,048,576
 			// bytes gives 0.
 			TotalFileSize = TotalFileSize / 1024 / 1024;   // Mbyte
+			// Ended on the thread that wrote the log, once the walk is over.
+			LogFile.EndLog();
 		}
 
 		void CheckFile(FileInfo info)
@@ -134,8 +138,8 @@ namespace SOLNERIX.FileSystem
 		}
 
 		/// <summary>
-		/// Recurses into every nested folder, and each folder adds one to the count after its
-		/// contents when CountFolderAsFile is set.
+		/// Recurses into every nested folder, skipping links as Check does, and each folder adds one
+		/// to the count after its contents when CountFolderAsFile is set.
 		/// </summary>
 		void CheckDirectory(DirectoryInfo directoryInfo)
 		{
@@ -146,7 +150,8 @@ namespace SOLNERIX.FileSystem
 
 			DirectoryInfo[] directories = directoryInfo.GetDirectories();
 			foreach (DirectoryInfo directory in directories)
-				CheckDirectory(directory);
+				if (!IgnoreSymbolicLink || (directory.Attributes & FileAttributes.ReparsePoint) == 0)
+					CheckDirectory(directory);
 
 			if (this.CountFolderAsFile)
 				TotalFileCount++;

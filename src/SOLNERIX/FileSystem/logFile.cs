@@ -101,10 +101,10 @@ namespace SOLNERIX.FileSystem
             // ディレクトリを作る
             var directoryName = Path.GetDirectoryName(logFileName);
             // Path.GetDirectoryName returns null for a root or null path, and then no writer is
-            // opened.
+            // opened. A bare file name gives an empty name and is written in the working folder.
             if (directoryName != null)
             {
-                Directory.CreateDirectory(directoryName);
+                if (directoryName != string.Empty) Directory.CreateDirectory(directoryName);
 
                 // 追加モードにしている
                 _Writer = new StreamWriter(logFileName, true, Encoding.UTF8);

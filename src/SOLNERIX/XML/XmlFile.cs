@@ -28,7 +28,7 @@ namespace SOLNERIX.XML
 		public static void LoadElementValue(XElement element, ref decimal value)
 		{
 			string val = element.Value;
-			value = Int32.Parse(val);
+			value = Decimal.Parse(val);
 		}
 
 		/// <summary>

@@ -18,6 +18,11 @@ namespace galtanex.KeepMyDesktopClean
         private static bool _IsShow = false;
 
         /// <summary>
+        /// _IsShow を立てたこのインスタンスだけが、閉じる時に戻す。
+        /// </summary>
+        private bool _IsShowOwner;
+
+        /// <summary>
         /// コンストラクタ
         /// </summary>
         public AboutBox()
@@ -38,13 +43,14 @@ namespace galtanex.KeepMyDesktopClean
 
             if (_IsShow)
             {
-                // Close during Load disposes this duplicate. Its FormClosing then resets the
-                // shared flag to false, so the next open will succeed.
+                // Close during Load disposes this duplicate. Its FormClosing leaves the shared
+                // flag set, since the first box is still open.
                 Close();
             }
             else
             {
                 _IsShow = true;
+                _IsShowOwner = true;
             }
         }
 
@@ -162,7 +168,7 @@ namespace galtanex.KeepMyDesktopClean
         /// </summary>
         private void AboutBox_FormClosing(object sender, FormClosingEventArgs e)
         {
-            _IsShow = false;
+            if (_IsShowOwner) _IsShow = false;
         }
     }
 }

@@ -169,10 +169,6 @@ namespace galtanex.KeepMyDesktopClean
                 fc.IsAsync = true;
                 fc.RunWorkerCompletedEvent += FileCounter_RunWorkerCompletedEvent;
                 fc.Execute();
-                // With IsAsync these values may be read before the worker has finished. The
-                // completion handler reads fc directly instead.
-                _TotalFileSize = fc.TotalFileSize;
-                _TotalFileCount = fc.TotalFileCount;
             }
         }
 
@@ -181,6 +177,9 @@ namespace galtanex.KeepMyDesktopClean
             try
             {
                 var fc = (DesktopFileCounter)sender;
+                // With IsAsync the totals are final only here, once the worker has finished.
+                _TotalFileSize = fc.TotalFileSize;
+                _TotalFileCount = fc.TotalFileCount;
 
                 if (!Status.Instance.IsNotifyWarning(fc.TotalFileSize, fc.TotalFileCount))
                 {
@@ -193,7 +192,7 @@ namespace galtanex.KeepMyDesktopClean
                 try
                 {
                     // The timer is paused while a warning or modal dialog is shown, so ticks do
-                    // not pile up, and the finally block re-enables it.
+                    // not pile up, and the finally block re-enables it if monitoring is still on.
                     _CheckingTimer.Enabled = false;
 
                     if (!_Option.IsWarningShowDialog)
@@ -230,7 +229,7 @@ namespace galtanex.KeepMyDesktopClean
                 }
                 finally
                 {
-                    _CheckingTimer.Enabled = true;
+                    _CheckingTimer.Enabled = _IsRunning;
                 }
             }
             finally

@@ -106,10 +106,10 @@ namespace galtanex.KeepMyDesktopClean
             localAppDataPathLocal = localAppDataPathLocal + makerFolder + appname;
             localAppDataPathRoaming = localAppDataPathRoaming + makerFolder + appname;
 
-            // Only moves when the local folder exists; DirectoryInfo.MoveTo throws IOException
-            // when the destination already exists.
+            // Only moves when the local folder exists and the roaming one does not yet, so the
+            // settings already in roaming are kept.
             var di = new DirectoryInfo(localAppDataPathLocal);
-            if (di.Exists)
+            if (di.Exists && !Directory.Exists(localAppDataPathRoaming))
             {
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + makerFolder);
                 di.MoveTo(localAppDataPathRoaming);

@@ -127,19 +127,25 @@ namespace galtanex.KeepMyDesktopClean
             // 警告音の初期値
             if (AlarmSoundFile == string.Empty)
             {
-                // The folder is a fixed absolute path. If it is missing, GetFiles throws and the
-                // constructor fails.
+                // The folder is a fixed absolute path. If it is missing, no file is listed and
+                // AlarmSoundFile stays empty.
                 var di = new DirectoryInfo(@"C:\WINDOWS\Media");
-                var fis = di.GetFiles();
+                FileInfo[] fis;
+                try
+                {
+                    fis = di.GetFiles();
+                }
+                catch (DirectoryNotFoundException)
+                {
+                    fis = new FileInfo[0];
+                }
                 // The loop keeps overwriting, so the last matching file in GetFiles order wins,
                 // and that order is not specified.
                 foreach (var fi in fis)
                 {
                     var fileName = fi.Name;
-                    // This is a case-sensitive suffix test, so ".WAV" never matches. A name with
-                    // no ".wav" gives -1, and that equals Length-4 only for a three-character
-                    // name.
-                    if (fileName.LastIndexOf(".wav") == fileName.Length - 4)
+                    // This is a case-sensitive suffix test, so ".WAV" never matches.
+                    if (fileName.EndsWith(".wav", StringComparison.Ordinal))
                     {
                         // If no file matches, AlarmSoundFile stays empty and PlaySound's
                         // File.Exists check then skips playback.

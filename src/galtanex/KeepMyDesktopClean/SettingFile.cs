@@ -70,11 +70,11 @@ namespace galtanex.KeepMyDesktopClean
                                     break;
 
                                 case "TotalSizeOfDesktop":
-                                    _Option.TotalSizeOfDesktop = XmlFile.LoadElementIntValue(elem);
+                                    _Option.TotalSizeOfDesktop = XmlFile.LoadElementDecimalValue(elem);
                                     break;
 
                                 case "TotalCountOfDesktop":
-                                    _Option.TotalCountOfDesktop = XmlFile.LoadElementIntValue(elem);
+                                    _Option.TotalCountOfDesktop = XmlFile.LoadElementDecimalValue(elem);
                                     break;
 
                                 case "IsExcludeShortcut":
