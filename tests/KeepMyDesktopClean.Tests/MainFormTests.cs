@@ -149,7 +149,7 @@ namespace galtanex.KeepMyDesktopClean.Tests
         {
             var player = new MusicPlayer();
             var media = Ui.Get<WindowsMediaPlayer>(player, "_MediaPlayer");
-            player.PlayRepert(Ui.AlarmFile);
+            player.PlayRepeat(Ui.AlarmFile);
             media.controls.stop();
             Assert.True(player.IsPlaying);
             player.Stop();
@@ -159,7 +159,7 @@ namespace galtanex.KeepMyDesktopClean.Tests
 
             Ui.Reset(0);
             var form = new MainInvisibleForm();
-            Status.Instance.MusicPlayer.PlayRepert(Ui.AlarmFile);
+            Status.Instance.MusicPlayer.PlayRepeat(Ui.AlarmFile);
             Tray(form, "OnMouseClick", MouseButtons.Left);
             Assert.False(Status.Instance.MusicPlayer.IsPlaying);
             Ui.Get<DesktopChecker>(form, "_DesktopChecker").IsRunning = false;

@@ -11,7 +11,7 @@ using IWshRuntimeLibrary;
 
 namespace SOLNERIX.FileSystem {
     public class Shortcut {
-        private readonly String _ShortcuttPath;
+        private readonly String _ShortcutPath;
         private readonly String _ApplicationPath;
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace SOLNERIX.FileSystem {
         /// <summary>
         /// 作業フォルダを取得または設定します。
         /// </summary>
-        public String WokingDirectory {
+        public String WorkingDirectory {
             get;
             set;
         }
@@ -49,7 +49,7 @@ namespace SOLNERIX.FileSystem {
         /// <summary>
         /// 説明を取得または設定します。
         /// </summary>
-        public String Descripiton {
+        public String Description {
             get;
             set;
         }
@@ -66,16 +66,16 @@ namespace SOLNERIX.FileSystem {
         /// 新しいショートカットクラスのインスタンスを初期化します。
         /// </summary>
         public Shortcut(String shortcutPath, String applicationPath) {
-            _ShortcuttPath = shortcutPath;
+            _ShortcutPath = shortcutPath;
             _ApplicationPath = applicationPath;
 
             // A window style of 1 opens the target in a normal window, and the empty strings mean
             // no arguments, hotkey or description.
             WindowStyle = 1;
             Arguments = String.Empty;
-            WokingDirectory = String.Empty;
+            WorkingDirectory = String.Empty;
             HotKey = String.Empty;
-            Descripiton = String.Empty;
+            Description = String.Empty;
             // The icon defaults to index 0 inside the target file; for example, C:\Tools\app.exe
             // gives C:\Tools\app.exe,0.
             IconLocation = _ApplicationPath + ",0";
@@ -89,19 +89,19 @@ namespace SOLNERIX.FileSystem {
             // its old settings from carrying over.
             Delete();
             IWshRuntimeLibrary.WshShell wshShell = new IWshRuntimeLibrary.WshShell();
-            IWshRuntimeLibrary.IWshShortcut iWshShortcut = (IWshRuntimeLibrary.IWshShortcut)wshShell.CreateShortcut(_ShortcuttPath);
+            IWshRuntimeLibrary.IWshShortcut iWshShortcut = (IWshRuntimeLibrary.IWshShortcut)wshShell.CreateShortcut(_ShortcutPath);
             iWshShortcut.TargetPath = _ApplicationPath;
             iWshShortcut.Arguments = Arguments;
             // A null or empty working directory falls back to the target's folder; for example,
             // C:\Tools\app.exe gives C:\Tools.
-            if (String.IsNullOrEmpty(WokingDirectory)) {
+            if (String.IsNullOrEmpty(WorkingDirectory)) {
                 iWshShortcut.WorkingDirectory = Path.GetDirectoryName(_ApplicationPath);
             } else {
-                iWshShortcut.WorkingDirectory = WokingDirectory;
+                iWshShortcut.WorkingDirectory = WorkingDirectory;
             }
             iWshShortcut.Hotkey = HotKey;
             iWshShortcut.WindowStyle = WindowStyle;
-            iWshShortcut.Description = Descripiton;
+            iWshShortcut.Description = Description;
             iWshShortcut.IconLocation = IconLocation;
             // The COM shortcut object is released even when Save throws, for example on an
             // unwritable path, and the exception still reaches the caller.
@@ -118,8 +118,8 @@ namespace SOLNERIX.FileSystem {
         public void Delete() {
             // When no file exists at the path, nothing happens, so Delete is safe to call before
             // any shortcut has been created.
-            if (File.Exists(_ShortcuttPath)) {
-                File.Delete(_ShortcuttPath);
+            if (File.Exists(_ShortcutPath)) {
+                File.Delete(_ShortcutPath);
             }
         }
     }

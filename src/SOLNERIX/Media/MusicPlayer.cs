@@ -68,7 +68,7 @@ namespace SOLNERIX.Media {
         /// <summary>
         /// 指定したパスにあるMP3を繰り返し再生します。
         /// </summary>
-        public void PlayRepert(String url) {
+        public void PlayRepeat(String url) {
             _Repeat = true;
             Play(url);
         }

@@ -210,7 +210,7 @@ namespace galtanex.KeepMyDesktopClean
                             else
                             {
                                 // 音声を繰り返し再生
-                                Status.Instance.MusicPlayer.PlayRepert(_Option.AlarmSoundFile);
+                                Status.Instance.MusicPlayer.PlayRepeat(_Option.AlarmSoundFile);
                             }
                         }
                         return;

@@ -229,7 +229,7 @@ namespace galtanex.KeepMyDesktopClean
                     if (_Option.IsWarningEnableRepeat)
                     {
                         // 音声を繰り返し再生
-                        Status.Instance.MusicPlayer.PlayRepert(_Option.AlarmSoundFile);
+                        Status.Instance.MusicPlayer.PlayRepeat(_Option.AlarmSoundFile);
                     }
                     else
                     {
