@@ -30,7 +30,7 @@ namespace galtanex.KeepMyDesktopClean
         /// Set while the menu check is changed by code (the revert below, or a status change), so
         /// the CheckedChanged that this raises returns without asking for the password again.
         /// </summary>
-        private bool _RunningDesktopCheckFlag;
+        private bool _IsCheckChangedByCode;
 
         /// <summary>
         /// Each of these four fields holds the dialog that is open now, or null; a second request
@@ -38,7 +38,7 @@ namespace galtanex.KeepMyDesktopClean
         /// </summary>
         private CheckPasswordForm _ShowedCheckPasswordForm;
         private SettingForm _ShowedSettingForm;
-        private SettingPasswordForm _ShowProtectedPasswordForm;
+        private SettingPasswordForm _ShowedSettingPasswordForm;
         private AboutBox _ShowedAboutBoxForm;
 
         /// <summary>
@@ -100,19 +100,19 @@ namespace galtanex.KeepMyDesktopClean
         private void MoveLocalToRoaming(string appname)
         {
             const string makerFolder = @"\nao4u\";
-            var localAppDataPathLocal = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            var localAppDataPathRoaming = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var localAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            var roamingAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            localAppDataPathLocal = localAppDataPathLocal + makerFolder + appname;
-            localAppDataPathRoaming = localAppDataPathRoaming + makerFolder + appname;
+            localAppDataPath = localAppDataPath + makerFolder + appname;
+            roamingAppDataPath = roamingAppDataPath + makerFolder + appname;
 
             // Only moves when the local folder exists and the roaming one does not yet, so the
             // settings already in roaming are kept.
-            var di = new DirectoryInfo(localAppDataPathLocal);
-            if (di.Exists && !Directory.Exists(localAppDataPathRoaming))
+            var di = new DirectoryInfo(localAppDataPath);
+            if (di.Exists && !Directory.Exists(roamingAppDataPath))
             {
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + makerFolder);
-                di.MoveTo(localAppDataPathRoaming);
+                di.MoveTo(roamingAppDataPath);
             }
         }
 
@@ -194,9 +194,9 @@ namespace galtanex.KeepMyDesktopClean
         {
             // The flag is set only while code assigns Checked, so this call comes from our own
             // assignment and is consumed here.
-            if (_RunningDesktopCheckFlag)
+            if (_IsCheckChangedByCode)
             {
-                _RunningDesktopCheckFlag = false;
+                _IsCheckChangedByCode = false;
                 return;
             }
 
@@ -213,16 +213,16 @@ namespace galtanex.KeepMyDesktopClean
             {
                 // On a cancelled or wrong password, Checked is flipped back to undo CheckOnClick,
                 // and the flag stops the resulting CheckedChanged from acting.
-                _RunningDesktopCheckFlag = true;
+                _IsCheckChangedByCode = true;
                 _MenuItemIsRunningDesktopChecker.Checked = !_MenuItemIsRunningDesktopChecker.Checked;
-                _RunningDesktopCheckFlag = false;
+                _IsCheckChangedByCode = false;
             }
         }
 
         /// <summary>
         /// プロテクトパスワードが設定されている場合は、設定されたパスワードを確認する。
         /// </summary>
-        private bool CheckProtectedPassword(bool param)
+        private bool CheckProtectedPassword(bool isCheckRequired)
         {
             // Another password dialog is already up, so it is brought forward and the caller's
             // action is refused rather than a second dialog stacked.
@@ -235,7 +235,7 @@ namespace galtanex.KeepMyDesktopClean
             var returnValue = false;
 
             // プロテクトパスワードを設定する場合
-            if (_Option.IsProtectByPassword && (param != false))
+            if (_Option.IsProtectByPassword && isCheckRequired)
             {
                 // Modal and disposed on exit; only DialogResult.OK counts as success, and the
                 // field is cleared afterwards so a later request can open a new one.
@@ -294,9 +294,9 @@ namespace galtanex.KeepMyDesktopClean
 
         private void _MenuItemProtectedPassword_Click(object sender, EventArgs e)
         {
-            if (_ShowProtectedPasswordForm != null)
+            if (_ShowedSettingPasswordForm != null)
             {
-                _ShowProtectedPasswordForm.Activate();
+                _ShowedSettingPasswordForm.Activate();
                 return;
             }
 
@@ -304,7 +304,7 @@ namespace galtanex.KeepMyDesktopClean
             {
                 using (var frm = new SettingPasswordForm())
                 {
-                    _ShowProtectedPasswordForm = frm;
+                    _ShowedSettingPasswordForm = frm;
                     // The same clone, copy and save pattern as the settings dialog; SettingFile
                     // writes the password in encrypted form.
                     frm.Option = _Option.Clone();
@@ -316,7 +316,7 @@ namespace galtanex.KeepMyDesktopClean
                         var settingFile = new SettingFile(_Option);
                         settingFile.SaveContents(_SettingFile);
                     }
-                    _ShowProtectedPasswordForm = null;
+                    _ShowedSettingPasswordForm = null;
                 }
             }
         }
@@ -371,9 +371,9 @@ namespace galtanex.KeepMyDesktopClean
         {
             // Assigning Checked here also raises CheckedChanged when the value changes; the flag
             // keeps it from asking for the password a second time.
-            _RunningDesktopCheckFlag = true;
+            _IsCheckChangedByCode = true;
             _MenuItemIsRunningDesktopChecker.Checked = e.IsRunning;
-            _RunningDesktopCheckFlag = false;
+            _IsCheckChangedByCode = false;
             _NotifyIcon.Icon = e.IsRunning ? Resources.Start : Resources.Stop;
 
             // On stop, any open warning form is closed.

@@ -16,9 +16,9 @@ namespace galtanex.KeepMyDesktopClean
         private readonly Option _Option;
 
         /// <summary>
-        /// 閉じるボタンを押したかのフラグ
+        /// 閉じるボタンが有効かのフラグ
         /// </summary>
-        private bool _CloseButton;
+        private bool _IsCloseEnabled;
 
         /// <summary>
         /// The option reference is kept rather than copied, so a DeepCopy into it changes this
@@ -70,7 +70,7 @@ namespace galtanex.KeepMyDesktopClean
         /// </summary>
         private void NotifyWarningFormFormClosing(object sender, FormClosingEventArgs e)
         {
-            var isInterval = false;
+            var isUserClosing = false;
 
             // Only a user or unspecified close can be vetoed. System and owner-driven closes
             // always pass through.
@@ -78,7 +78,7 @@ namespace galtanex.KeepMyDesktopClean
             {
                 case CloseReason.None:
                 case CloseReason.UserClosing:
-                    isInterval = true;
+                    isUserClosing = true;
                     break;
                 case CloseReason.WindowsShutDown:
                 case CloseReason.MdiFormClosing:
@@ -93,7 +93,7 @@ namespace galtanex.KeepMyDesktopClean
             Status.Instance.ShowedNotifyWarningForm = null;
             // Until a re-check clears the limits, the user cannot dismiss the dialog, so the
             // registration removed above is restored.
-            if (isInterval && (!_CloseButton))
+            if (isUserClosing && (!_IsCloseEnabled))
             {
                 e.Cancel = true;
                 Status.Instance.ShowedNotifyWarningForm = this;
@@ -128,7 +128,7 @@ namespace galtanex.KeepMyDesktopClean
                 Debug.WriteLine("音声停止");
 
                 // 基準以下ならば、音声停止し、閉じるボタンを有効にする
-                _CloseButton = true;
+                _IsCloseEnabled = true;
                 // This is the only place the close button is enabled, since it starts disabled in
                 // the designer.
                 _ButtonClose.Enabled = true;
