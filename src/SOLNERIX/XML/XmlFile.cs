@@ -15,20 +15,17 @@ namespace SOLNERIX.XML
 	{
 		public static void LoadElementValue(XElement element, ref bool value)
 		{
-			string val = element.Value;
-			value = Boolean.Parse(val);
+			value = Boolean.Parse(element.Value);
 		}
 
 		public static void LoadElementValue(XElement element, ref int value)
 		{
-			string val = element.Value;
-			value = Int32.Parse(val);
+			value = Int32.Parse(element.Value);
 		}
 
 		public static void LoadElementValue(XElement element, ref decimal value)
 		{
-			string val = element.Value;
-			value = Decimal.Parse(val);
+			value = Decimal.Parse(element.Value);
 		}
 
 		/// <summary>
@@ -40,9 +37,7 @@ namespace SOLNERIX.XML
 			string val = element.Value;
 			value = new byte[val.Length / 2];
 			for (int i = 0; i < val.Length / 2; i++) {
-				string b = val.Substring(i * 2, 2);
-				byte b_byte = byte.Parse(b, NumberStyles.HexNumber);
-				value[i] = b_byte;
+				value[i] = byte.Parse(val.Substring(i * 2, 2), NumberStyles.HexNumber);
 			}
 		}
 

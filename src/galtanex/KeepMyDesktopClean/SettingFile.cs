@@ -194,8 +194,7 @@ namespace galtanex.KeepMyDesktopClean
             optionElement.Add(XmlFile.SaveElementValue("IsWarningEnableRepeat", _Option.IsWarningEnableRepeat));
 
             optionElement.Add(XmlFile.SaveElementValue("IsProtectByPassword", _Option.IsProtectByPassword));
-            var delimiter = _Delimiter;
-            var privateText = (_Option.IsProtectByPassword + delimiter + _Option.Password) ?? string.Empty;
+            var privateText = _Option.IsProtectByPassword + _Delimiter + _Option.Password;
             var password = Crypto.EncryptString(privateText, _PrivatePassword);
             optionElement.Add(XmlFile.SaveElementValue("ProtectByPassword", password));
 

@@ -68,8 +68,6 @@ namespace galtanex.KeepMyDesktopClean
 
             if (_Option.IsWarningAlarmSound)
             {
-                _Option.AlarmSoundFile = _AlarmSoundFile.Text;
-
                 // The path is checked only when the alarm is on; an early return keeps the dialog
                 // open and skips the startup shortcut step below.
                 if (_Option.AlarmSoundFile == string.Empty)
